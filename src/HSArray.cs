@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// Each pass swaps the element at i with a randomly picked earlier one, shuffling in place.
+/// </summary>
+public class HSArray : MonoBehaviour
+{
+	void Start()
+	{
+	}
+
+	//========================================
+	public static void shuffle<T>(T[] array)
+	{
+		for( int i = array.Length - 1; i > 0; i-- ) {
+			int j = Random.Range(0, i);
+
+			T tempForVersion2 = array[i];
+			array[i] = array[j];
+			array[j] = tempForVersion2;
+		}
+	}
+
+	public static void show<T>(T[] array)
+	{
+		string names = string.Empty;
+
+		for( int i = 0; i < array.Length; i++ ) {
+			names += array[i] + "_";
+		}
+		
+		Debug.Log("HSArray>show>" + names);
+	}
+}
