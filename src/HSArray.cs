@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Each pass swaps the element at i with a randomly picked earlier one, shuffling in place.
+/// Each pass swaps the element at i with a randomly picked one at or before i, shuffling in place.
 /// </summary>
 public class HSArray : MonoBehaviour
 {
@@ -13,7 +13,7 @@ public class HSArray : MonoBehaviour
 	public static void shuffle<T>(T[] array)
 	{
 		for( int i = array.Length - 1; i > 0; i-- ) {
-			int j = Random.Range(0, i);
+			int j = Random.Range(0, i + 1);
 
 			T tempForVersion2 = array[i];
 			array[i] = array[j];

@@ -81,7 +81,8 @@ public class HSGPGS
 			reportScore(score, true);
 		} else {
 			Debug.Log("GPGS>attachRank>2>");
-			// A refused or failed sign-in leaves the score unreported.
+			// A refused or failed sign-in leaves the score unreported and asks target to show
+			// its login message.
 			Social.localUser.Authenticate((bool success) =>
 			                              {
 												if (success) {
@@ -90,6 +91,7 @@ public class HSGPGS
 
 													reportScore(score, true);
 												} else {
+													target.SendMessage("gameCenterLoginFail");
 												}
 											  });
 		}

@@ -126,6 +126,7 @@ public class HSIAB
     //========================================
 	public static void OnSoomlaStoreInitialized()
 	{
+		IsInited = true;
         SoomlaStore.StartIabServiceInBg();
 		
 		// Copies ownership into HSSecure as ADPurchase 1, so restored purchases are also recorded

@@ -34,6 +34,10 @@ public class HSTapjoy : MonoBehaviour {
 	/// </summary>
 	public static bool waitGetCube;
 
+	public static string from;
+	public static bool cubeLoadPending;
+	public static bool arrangeTop;
+
 	// ------------------------------------
 	// functions
 

@@ -29,8 +29,8 @@ public class coverflowEffect : MonoBehaviour {
 		difference = trans.localPosition.x - scrollView.clipOffset.x;
 		differenceClamped = Mathf.Clamp(Mathf.Abs (difference), 0, maxValue);
 
-		// Alpha is rounded to a whole number, so it is only ever 1 or 0. For example, a distance
-		// of 300 gives (300−105)/300·300 = 195, which becomes alpha 195.
-		widget.alpha = System.Convert.ToInt32((maxValue - differenceClamped * rate) / maxValue * maxValue);
+		// Alpha is 1 at the centre and falls with the distance. For example, a distance of 300 or
+		// more gives (300−105)/300 = 0.65.
+		widget.alpha = (maxValue - differenceClamped * rate) / maxValue;
 	}
 }

@@ -93,7 +93,7 @@ public class level : MonoBehaviour {
 	public void startButtonHandler () {
 		// Only unlocked levels are saved as the start level before the game scene loads.
 		if(currLevel > tempLastLevel) {
-			openPopup(HSLanguage.no_clear_level);
+			openPopup(HSLanguage.lockedLevel);
 		} else {
 			HSSecure.SetInt("tempLastLevel", currLevel);
 			Application.LoadLevel("game");

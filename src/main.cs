@@ -270,7 +270,7 @@ public class main : MonoBehaviour
 		arrowStatus = 1;
 		ngGoRight.gameObject.SetActive (true);
 		
-		openToastPopup(HSLanguage.arrow1_message, 0);
+		openToastPopup(HSLanguage.htp_left, 0);
 	}	
 
 	public void goRightButtonHandler(){	
@@ -286,7 +286,7 @@ public class main : MonoBehaviour
     	ngGoRight.gameObject.SetActive (false);
         ngGoLeft.gameObject.SetActive(true);
     	
-		openToastPopup(HSLanguage.arrow2_message, 0);
+		openToastPopup(HSLanguage.htp_right, 0);
     }
 
 	public void goLeftButtonHandler(){	
@@ -301,7 +301,7 @@ public class main : MonoBehaviour
     	ngGoLeft.gameObject.SetActive (false);
     	initWarmingUp();
 
-		openToastPopup(HSLanguage.warmingup_message, 3);
+		openToastPopup(HSLanguage.htp_content, 3);
 	}
 
     void initWarmingUp()
@@ -326,13 +326,13 @@ public class main : MonoBehaviour
 			{
 				getCube = false;
 				firstCubeScore = 1;
-				openToastPopup(HSLanguage.warmingup_score, 2);
+				openToastPopup(HSLanguage.htp_same, 2);
 			}
 			else
 			{
 				getCube = true;
 				firstCubeScore = 0;
-				openToastPopup(HSLanguage.warmingup_danger, 2);
+				openToastPopup(HSLanguage.htp_other, 2);
 				
 			}
 
@@ -572,9 +572,9 @@ void initBanner(){
 
     void loadBanner(){  
         banner.initAdmobFullBanner();                          
-        banner.admob_fullbanner.AdLoaded += new System.EventHandler<global::System.EventArgs>(bannerLoadSuccess);            
-        banner.admob_fullbanner.AdFailedToLoad += new System.EventHandler<AdFailedToLoadEventArgs>(bannerLoadFail);    
-        banner.admob_fullbanner.AdClosed += new System.EventHandler<System.EventArgs>(bannerClose);    
+        banner.interstitialFullBanner.AdLoaded += new System.EventHandler<global::System.EventArgs>(bannerLoadSuccess);            
+        banner.interstitialFullBanner.AdFailedToLoad += new System.EventHandler<AdFailedToLoadEventArgs>(bannerLoadFail);    
+        banner.interstitialFullBanner.AdClosed += new System.EventHandler<System.EventArgs>(bannerClose);    
         banner.loadAdmobFullBanner();                
     }
 
@@ -684,7 +684,7 @@ void initBanner(){
 	}
 	
     void protectPromotion(){
-        openToastPopup(HSLanguage.protect_message, 2);
+        openToastPopup(HSLanguage.useProtect, 2);
 	}
 	
 	
@@ -715,8 +715,8 @@ void initBanner(){
         }
         else
         {
-        	if(HSIAB.iabConnectSuccess){
-				HSIAB.iabConnectSuccess = false;
+        	if(HSIAB.IsInited){
+				HSIAB.IsInited = false;
 				adPurchase = HSSecure.GetInt("ADPurchase", 0);
 			}
             playSound("button");
@@ -772,7 +772,7 @@ void initBanner(){
 		int hasProtect = HSSecure.GetInt("isProtect", 0);
 
 		if(hasProtect == 0){
-			if (HSTapjoy.tapjoyConnectSuccess)
+			if (HSTapjoy.isConnected)
      		{       			
 				// A shield costs 10 cubes and needs the Tapjoy connection. The deduction is
 				// written to cubeScore right away, together with the isProtect flag.
@@ -785,17 +785,17 @@ void initBanner(){
 		        	int temp = cubeInResult;
 		        	ngProtectCount.text = "CUBE X " + temp.ToString();
 		        	playSound("protect");
-		        	openToastPopup(HSLanguage.protect_set, 2);
+		        	openToastPopup(HSLanguage.appliedProtect, 2);
 		        }else{
                     playSound ("button");
-		        	ojResult.SendMessage("openPopup", HSLanguage.buy_10cube);
+		        	ojResult.SendMessage("openPopup", HSLanguage.protectNeedCube);
 		        }
 	        }else{
-	        	ojResult.SendMessage("openPopup", HSLanguage.get_cube);
+	        	ojResult.SendMessage("openPopup", HSLanguage.networkNoAccess);
 	        }			
 			
 		}else{
-        	ojResult.SendMessage("openPopup", HSLanguage.already_protected);
+        	ojResult.SendMessage("openPopup", HSLanguage.protectAlreadyApplied);
 		}
 		
 		googleAnalytics.LogEvent ("play", "result_protectUseButton", string.Empty, 0);
@@ -807,7 +807,7 @@ void initBanner(){
     public void updateGainCube()
     {
     	updateProtectInResult();
-     	openToastPopup(HSLanguage.gain_cube, 2);
+     	openToastPopup(HSLanguage.cubeIsCharged, 2);
     }
 
 	void initScore(){
@@ -847,7 +847,7 @@ void initBanner(){
    		          
    	void updateMap(){     	
      	if(isTemp){       		
-			 arMap = levelData.rsMap;
+			 arMap = levelData.levels;
 		}else{	
 			arMap = levelData.getLevelData(level);
 		}
@@ -1104,7 +1104,7 @@ void initBanner(){
 		    	attachEffect("good", Down);
 		    	resetCube(Down);
 	            levelScore++;
-	            if (HSTapjoy.tapjoyConnectSuccess)
+	            if (HSTapjoy.isConnected)
          		{
 	            	cubeInResult++;
 	            	cubeGain++;
@@ -1119,7 +1119,7 @@ void initBanner(){
 	                removeAllCube();	            
 					// Cubes earned this level are handed over and persisted only when at least one
 					// was gained. The local count was already raised per catch in cubeInResult.
-					if(cubeGain > 0 && HSTapjoy.tapjoyConnectSuccess && cubeGain > 0){
+					if(cubeGain > 0 && HSTapjoy.isConnected && cubeGain > 0){
 		            	HSTapjoy.giveCube(cubeGain);
 		            	HSSecure.SetInt("cubeScore", cubeInResult);		            	
 		            }
@@ -1158,7 +1158,7 @@ void initBanner(){
 		            attachEffect("bad", Down);
 
 		            playSound("dead");		
-					if (HSTapjoy.tapjoyConnectSuccess && cubeGain > 0)
+					if (HSTapjoy.isConnected && cubeGain > 0)
          			{
 		            	HSTapjoy.giveCube(cubeGain);
 		            	HSSecure.SetInt("cubeScore", cubeInResult);		            	

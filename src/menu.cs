@@ -131,12 +131,12 @@ public class menu : MonoBehaviour {
 	}
 
 	public void gameCenterLoginFail() {
-		openPopup(HSLanguage.gpgs_no_login);
+		openPopup(HSLanguage.gcNeedLogin);
 	}
 
 	public void noADButtonHandler () {
 		if(HSIAB.isADPurchased()) {
-			openPopup (HSLanguage.no_ad_bye);
+			openPopup (HSLanguage.alreadyPurchased);
 		} else {
 			HSIAB.buyNoAD();
 		}
@@ -145,7 +145,7 @@ public class menu : MonoBehaviour {
 	}
 
 	public void alreadyBuyNoAD () {
-		openPopup (HSLanguage.no_ad_bye);
+		openPopup (HSLanguage.alreadyPurchased);
 	}
 
 	public void evaluationButtonHandler () {
@@ -165,7 +165,7 @@ public class menu : MonoBehaviour {
 	public void levelButtonHandler () {
 		int currLevel = HSSecure.GetInt("tempLastLevel", 0);
 		if(currLevel == 0) {
-			openPopup(HSLanguage.level_play_need);
+			openPopup(HSLanguage.noLevelToSelect);
 		} else {
 			Application.LoadLevel("level");
 		}
@@ -278,7 +278,7 @@ public class menu : MonoBehaviour {
 	// IAB NoAD Purchase Success
 	public void ADPurchaseSuccess () {
 		Debug.Log ("=====================menu>ADPurchaseSuccess");
-		openPopup (HSLanguage.no_ad_thanks);
+		openPopup (HSLanguage.purchaseSuccess);
 		googleAnalytics.LogEvent("buy", "menu_noAdBuySuccess", string.Empty, 0);
 	}
 

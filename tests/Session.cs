@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityPlayer;
+using Xunit;
+
+// The engine stand-in and the game's own statics are one per process.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The game started afresh in the stand-in player, with a preferences file of its own, keeping what
+/// it prints. Values that a test sets through HSSecure before its first command are read as saved.
+/// </summary>
+sealed class Session : IDisposable {
+	static readonly TextWriter console = Console.Out;
+	readonly StringWriter output = new StringWriter();
+	readonly string prefs = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid() + ".txt");
+
+	public Session () {
+		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+		Console.SetOut(output);
+		Player.Boot();
+	}
+
+	/// <summary>Runs the player's commands and answers what they printed, which holds no exception.</summary>
+	public string Run (params string[] commands) {
+		int start = output.GetStringBuilder().Length;
+		foreach (string command in commands) Player.Execute(command);
+		string printed = output.ToString().Substring(start);
+		Assert.DoesNotContain("Exception", printed);
+		return printed;
+	}
+
+	public string Look () { return Run("look"); }
+
+	/// <summary>From the menu into the game scene at the given level.</summary>
+	public string StartGame (int level) {
+		HSSecure.SetInt("tempLastLevel", level);
+		return Run("wait 3", "click GameButtonHandler", "wait 0.2");
+	}
+
+	public static main Game { get { return UnityEngine.Object.FindObjectOfType<main>(); } }
+	public static GameObject PlayerCube { get { return UnityEngine.Object.FindObjectOfType<User>().gameObject; } }
+
+	/// <summary>
+	/// Plays until done or the time is up: every 0.05 s, while the game runs, the player's cube is put
+	/// under the column whose next falling cube has its own colour (catchOwn) or another colour
+	/// (!catchOwn); with none, a catching player waits under the emptiest column.
+	/// </summary>
+	public void Play (bool catchOwn, Func<bool> done, float seconds = 120) {
+		for (float t = 0; t < seconds && !done(); t += 0.05f) {
+			if (Game.isGame) {
+				Transform player = PlayerCube.transform;
+				Color own = Game.arColor[0];
+				float bestX = player.position.x, bestY = float.MaxValue, emptiestY = float.MinValue;
+				for (int column = -2; column <= 2; column++) {
+					float x = column * 1.2f;
+					GameObject next = GameObject.FindGameObjectsWithTag("down")
+						.Where(c => Math.Abs(c.transform.position.x - x) < 0.6f && c.transform.position.y > player.position.y - 0.7f)
+						.OrderBy(c => c.transform.position.y).FirstOrDefault();
+					float y = next == null ? float.MaxValue : next.transform.position.y;
+					if (next != null && (next.renderer.material.color == own) == catchOwn && y < bestY) {
+						bestX = x;
+						bestY = y;
+					} else if (catchOwn && bestY == float.MaxValue && y > emptiestY) {
+						bestX = x;
+						emptiestY = y;
+					}
+				}
+				player.position = new Vector3(bestX, player.position.y, 0);
+				PlayerCube.rigidbody.velocity = new Vector3(0, 0, 0);
+			}
+			Run("wait 0.05");
+		}
+		Assert.True(done(), "play did not get there in time");
+	}
+
+	public void Dispose () {
+		Console.SetOut(console);
+		File.Delete(prefs);
+	}
+}
