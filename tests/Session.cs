@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityPlayer;
 using Xunit;
@@ -75,6 +76,20 @@ sealed class Session : IDisposable {
 			Run("wait 0.05");
 		}
 		Assert.True(done(), "play did not get there in time");
+	}
+
+	/// <summary>Runs body with the machine's language set, then puts back the language and HSLanguage's texts.</summary>
+	public static void InLanguage (string lang, Action body) {
+		FieldInfo[] texts = typeof(HSLanguage).GetFields(BindingFlags.Public | BindingFlags.Static);
+		object[] before = texts.Select(f => f.GetValue(null)).ToArray();
+		string machine = Environment.GetEnvironmentVariable("LANG");
+		Environment.SetEnvironmentVariable("LANG", lang);
+		try {
+			body();
+		} finally {
+			Environment.SetEnvironmentVariable("LANG", machine);
+			for (int i = 0; i < texts.Length; i++) texts[i].SetValue(null, before[i]);
+		}
 	}
 
 	public void Dispose () {
