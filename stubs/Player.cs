@@ -100,8 +100,10 @@ namespace UnityPlayer {
 			} else if (words[0] == "touch" && isNumber) {
 				Input.mousePosition = new Vector3(number, 100, 0);
 				Input.buttonDown = true;
+				Frame();
 			} else if (words[0] == "release") {
 				Input.buttonUp = true;
+				Frame();
 			} else if (words[0] == "key" && argument == "escape") {
 				Input.keyDown = KeyCode.Escape;
 				Frame();
@@ -112,7 +114,7 @@ namespace UnityPlayer {
 			}
 		}
 
-		// ---------------- frames
+		// ---------------- frames: each input command is seen in a frame of its own
 
 		static List<MonoBehaviour> Scripts () {
 			return objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();

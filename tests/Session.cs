@@ -48,9 +48,11 @@ sealed class Session : IDisposable {
 	/// <summary>
 	/// Plays until done or the time is up: every 0.05 s, while the game runs, the player's cube is put
 	/// under the column whose next falling cube has its own colour (catchOwn) or another colour
-	/// (!catchOwn); with none, a catching player waits under the emptiest column.
+	/// (!catchOwn); with none, under the column whose next cube is farthest. Answers what the
+	/// player printed.
 	/// </summary>
-	public void Play (bool catchOwn, Func<bool> done, float seconds = 120) {
+	public string Play (bool catchOwn, Func<bool> done, float seconds = 120) {
+		string printed = string.Empty;
 		for (float t = 0; t < seconds && !done(); t += 0.05f) {
 			if (Game.isGame) {
 				Transform player = PlayerCube.transform;
@@ -65,7 +67,7 @@ sealed class Session : IDisposable {
 					if (next != null && (next.renderer.material.color == own) == catchOwn && y < bestY) {
 						bestX = x;
 						bestY = y;
-					} else if (catchOwn && bestY == float.MaxValue && y > emptiestY) {
+					} else if (bestY == float.MaxValue && y > emptiestY) {
 						bestX = x;
 						emptiestY = y;
 					}
@@ -73,9 +75,10 @@ sealed class Session : IDisposable {
 				player.position = new Vector3(bestX, player.position.y, 0);
 				PlayerCube.rigidbody.velocity = new Vector3(0, 0, 0);
 			}
-			Run("wait 0.05");
+			printed += Run("wait 0.05");
 		}
 		Assert.True(done(), "play did not get there in time");
+		return printed;
 	}
 
 	/// <summary>Runs body with the machine's language set, then puts back the language and HSLanguage's texts.</summary>
