@@ -351,7 +351,7 @@ namespace UnityPlayer {
 				Component c = go.AddComponent(TypeNamed(component));
 				if (!prefab && c is MonoBehaviour) Fill(c, go.transform);
 			}
-			if (name == "pfPlayer") go.rigidbody.drag = 3;
+			if (name == "pfPlayer") go.rigidbody.drag = 8;
 			if (name == "pfDown1") {
 				go.tag = "down";
 				go.GetComponent<Collider>().isTrigger = true;

@@ -69,4 +69,23 @@ public class RulesTests {
 		});
 		Assert.Equal(english, HSLanguage.gcNeedLogin);
 	}
+
+	[Fact]
+	public void Public_calls_that_nothing_calls_still_work () {
+		using (Session game = new Session()) {
+			game.Run("wait 3");
+			string printed = game.Printed(() => {
+				HSShare.facebook();
+				HSEvaluate.ios();
+				HSIAB.restore();
+			});
+			Assert.Contains("OpenURL http://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=http%3A%2F%2Fwww.curing-game.example%2Fgame%2Fcuring.html&", printed);
+			Assert.Contains("&name=Curing&caption=&description=Roll+the+cube+with+exciting+colors!!!&redirect_uri=http://www.curing-game.example", printed);
+			Assert.Contains("OpenURL https://itunes.apple.com/app/id1031071533?mt=8", printed);
+			Assert.Contains("IAB=======onRestoreTransactionsFinished>True", printed);
+
+			Assert.Equal(new Vector3(0, 0, 0), HSMatrix.mainWorldToNguiWorld(new Vector3(0, 0, 0)));
+			Assert.Equal(new Vector3(0.6f, -1, 0), HSMatrix.mainWorldToNguiWorld(new Vector3(3, -5, 0)));
+		}
+	}
 }

@@ -27,8 +27,13 @@ sealed class Session : IDisposable {
 
 	/// <summary>Runs the player's commands and answers what they printed, which holds no exception.</summary>
 	public string Run (params string[] commands) {
+		return Printed(() => { foreach (string command in commands) Player.Execute(command); });
+	}
+
+	/// <summary>Answers what the calls printed, which holds no exception.</summary>
+	public string Printed (Action calls) {
 		int start = output.GetStringBuilder().Length;
-		foreach (string command in commands) Player.Execute(command);
+		calls();
 		string printed = output.ToString().Substring(start);
 		Assert.DoesNotContain("Exception", printed);
 		return printed;
