@@ -226,11 +226,10 @@ namespace UnityEngine {
 
 	public class AudioSource : Component {
 		internal bool isPlaying;
-		internal AudioClip lastShot;
 
 		public void Play () { isPlaying = true; }
 		public void Stop () { isPlaying = false; }
-		public void PlayOneShot (AudioClip clip) { lastShot = clip; }
+		public void PlayOneShot (AudioClip clip) {}
 	}
 
 	public class ParticleEmitter : Component {
