@@ -44,7 +44,8 @@ namespace UnityPlayer {
 		static readonly string[] hidden = { "ngGoRight", "ngGoLeft" };
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
-		internal static string sceneName, nextScene;
+		internal static string nextScene;
+		static string sceneName;
 		internal static bool quit;
 
 		static double time, fixedClock;
@@ -351,6 +352,8 @@ namespace UnityPlayer {
 				Component c = go.AddComponent(TypeNamed(component));
 				if (!prefab && c is MonoBehaviour) Fill(c, go.transform);
 			}
+			// The plain physics has no friction: the player's cube gets a drag that stops it as the
+			// ground would.
 			if (name == "pfPlayer") go.rigidbody.drag = 8;
 			if (name == "pfDown1") {
 				go.tag = "down";
