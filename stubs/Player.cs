@@ -239,8 +239,9 @@ namespace UnityPlayer {
 				if (body.isTrigger) continue;
 				// A solid box stops the body: it is pushed back out along the axis of least overlap.
 				foreach (Collider solid in colliders) {
-					if (solid == body || solid.isTrigger || !Overlaps(body, solid)) continue;
+					if (solid == body || solid.isTrigger) continue;
 					Vector3 o = Overlap(body, solid), p = body.transform.position, q = solid.transform.position;
+					if (o.x <= 0 || o.y <= 0 || o.z <= 0) continue;
 					if (o.x < o.y) {
 						p.x += p.x >= q.x ? o.x : -o.x;
 						rb.velocity.x = 0;
