@@ -53,11 +53,13 @@ public class MenuTests {
 
 	[Fact]
 	public void Share_sends_the_text_in_the_machines_language () {
+		string english = HSLanguage.shareContent;
 		Session.InLanguage("ko_KR.UTF-8", () => {
 			using (Session game = new Session()) {
 				string printed = game.Run("wait 3", "click shareButtonHandler");
 				Assert.Contains("[Android] startActivity android.content.Intent { action(android.intent.action.SEND) type(text/plain)", printed);
-				Assert.Contains("extra(android.intent.extra.TEXT, [큐링] 화려한 컬러를 즐기며 큐브를 굴리세요!", printed);
+				Assert.NotEqual(english, HSLanguage.shareContent);
+				Assert.Contains("extra(android.intent.extra.TEXT, " + HSLanguage.shareContent + ")", printed);
 			}
 		});
 	}

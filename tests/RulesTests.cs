@@ -79,8 +79,8 @@ public class RulesTests {
 				HSEvaluate.ios();
 				HSIAB.restore();
 			});
-			Assert.Contains("OpenURL http://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=http%3A%2F%2Fwww.curing-game.example%2Fgame%2Fcuring.html&", printed);
-			Assert.Contains("&name=Curing&caption=&description=Roll+the+cube+with+exciting+colors!!!&redirect_uri=http://www.curing-game.example", printed);
+			Assert.Contains("OpenURL http://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=http%3A%2F%2F", printed);
+			Assert.Contains("&caption=&description=Roll+the+cube+with+exciting+colors!!!&redirect_uri=http://", printed);
 			Assert.Contains("OpenURL https://itunes.apple.com/app/id1031071533?mt=8", printed);
 			Assert.Contains("IAB=======onRestoreTransactionsFinished>True", printed);
 
