@@ -61,17 +61,17 @@ namespace UnityPlayer {
 			public float repeat;
 		}
 
-		public static void Main () {
-			Boot();
+		public static void Main (string[] args) {
+			Boot(args.Length > 0 ? args[0] : "logo");
 			string line;
-			while (!quit && (line = Console.ReadLine()) != null) Execute(line);
+			while (sceneName != null && !quit && (line = Console.ReadLine()) != null) Execute(line);
 		}
 
 		/// <summary>
 		/// Starts the game afresh: the services, the preferences file that the setting
-		/// PLAYERPREFS_FILE names (playerprefs.txt when unset), and scene logo.
+		/// PLAYERPREFS_FILE names (playerprefs.txt when unset), and the scene named (logo when none).
 		/// </summary>
-		public static void Boot () {
+		public static void Boot (string scene = "logo") {
 			quit = false;
 			time = fixedClock = 0;
 			objects.Clear();
@@ -84,7 +84,7 @@ namespace UnityPlayer {
 			InterstitialAd.FailLoads = false;
 			Camera.main = Camera.Create("Main Camera", 5, new Vector3(0, 0, -10));
 			UICamera.currentCamera = Camera.Create("UI Camera", 1, new Vector3(0, 0, 0));
-			LoadScene("logo");
+			LoadScene(scene);
 		}
 
 		public static void Execute (string line) {

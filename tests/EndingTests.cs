@@ -1,11 +1,8 @@
-using UnityEngine;
 using Xunit;
 
 public class EndingTests {
 	static Session AtEnding () {
-		Session game = new Session();
-		game.Run("wait 3");
-		Application.LoadLevel("ending");
+		Session game = new Session("ending");
 		Assert.Contains("[Analytics] screen ending", game.Run("wait 0.1"));
 		return game;
 	}

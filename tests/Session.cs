@@ -11,18 +11,19 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The game started afresh in the stand-in player, with a preferences file of its own, keeping what
-/// it prints. Values that a test sets through HSSecure before its first command are read as saved.
+/// The game started afresh in the stand-in player at scene logo or the one named, with a preferences
+/// file of its own, keeping what it prints. Values that a test sets through HSSecure before its first
+/// command are read as saved.
 /// </summary>
 sealed class Session : IDisposable {
 	static readonly TextWriter console = Console.Out;
 	readonly StringWriter output = new StringWriter();
 	readonly string prefs = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid() + ".txt");
 
-	public Session () {
+	public Session (string scene = "logo") {
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
 		Console.SetOut(output);
-		Player.Boot();
+		Player.Boot(scene);
 	}
 
 	/// <summary>Runs the player's commands and answers what they printed, which holds no exception.</summary>
