@@ -154,9 +154,9 @@ namespace UnityEngine {
 
 	public class Material {
 		public Color color = Color.white;
-		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
 
-		public void SetColor (string propertyName, Color value) { colors[propertyName] = value; }
+		/// <summary>A shader colour such as _TintColor only tints the picture, which nothing draws here.</summary>
+		public void SetColor (string propertyName, Color value) {}
 	}
 
 	public class Renderer : Component {
