@@ -39,8 +39,8 @@ public class menu : MonoBehaviour {
 
 			this.level.text = tempMap.ToString();
 		} else {
-			// A value of 0 here means no level has been played yet; levelButtonHandler relies on
-			// this.
+			// A value of 0 here is also the warm-up stage that the arrows wrap to; levelButtonHandler
+			// treats it as no level played yet only while no best level has been reached.
 			tempStage = HSSecure.GetInt("tempLastLevel", 0);
 
 			this.level.text = tempStage.ToString();
@@ -164,7 +164,7 @@ public class menu : MonoBehaviour {
 	// level button
 	public void levelButtonHandler () {
 		int currLevel = HSSecure.GetInt("tempLastLevel", 0);
-		if(currLevel == 0) {
+		if(currLevel == 0 && HSSecure.GetInt("tempBestLevel", 0) == 0) {
 			openPopup(HSLanguage.noLevelToSelect);
 		} else {
 			Application.LoadLevel("level");
