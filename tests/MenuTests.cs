@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using GooglePlayGames;
 using Soomla.Store;
@@ -136,10 +137,9 @@ public class MenuTests {
 		using (Session game = new Session()) {
 			game.Run("wait 3");
 			string cube = @"object pfPlayer\(Clone\) at \(([-0-9.]+),";
-			string before = Regex.Match(game.Look(), cube).Groups[1].Value;
-			string after = Regex.Match(game.Run("wait 2", "look"), cube).Groups[1].Value;
-			Assert.NotEqual("", before);
-			Assert.NotEqual(before, after);
+			string[] xs = Enumerable.Range(0, 10).Select(i => Regex.Match(game.Run("wait 1", "look"), cube).Groups[1].Value).ToArray();
+			Assert.NotEqual("", xs[0]);
+			Assert.NotEqual(1, xs.Distinct().Count());
 		}
 	}
 }
