@@ -15,9 +15,9 @@ public class HSArray : MonoBehaviour
 		for( int i = array.Length - 1; i > 0; i-- ) {
 			int j = Random.Range(0, i + 1);
 
-			T tempForVersion2 = array[i];
+			T temp = array[i];
 			array[i] = array[j];
-			array[j] = tempForVersion2;
+			array[j] = temp;
 		}
 	}
 

@@ -70,10 +70,8 @@ public class HSGPGS
         }
 	}
 
-	public static void attachRank(int _score, GameObject target)
+	public static void attachRank(int score, GameObject target)
 	{
-		int score = _score;
-
 		Debug.Log("GPGS>attachRank>0>"+score);
 
 		if(Social.localUser.authenticated) {

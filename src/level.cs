@@ -86,8 +86,7 @@ public class level : MonoBehaviour {
 	}
 
 	void updateLevel () {
-		int temp = currLevel;
-		levelText.text = "LEVEL " + temp.ToString();
+		levelText.text = "LEVEL " + currLevel.ToString();
 	}
 
 	public void startButtonHandler () {

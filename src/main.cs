@@ -572,7 +572,7 @@ void initBanner(){
 
     void loadBanner(){  
         banner.initAdmobFullBanner();                          
-        banner.interstitialFullBanner.AdLoaded += new System.EventHandler<global::System.EventArgs>(bannerLoadSuccess);            
+        banner.interstitialFullBanner.AdLoaded += new System.EventHandler<System.EventArgs>(bannerLoadSuccess);            
         banner.interstitialFullBanner.AdFailedToLoad += new System.EventHandler<AdFailedToLoadEventArgs>(bannerLoadFail);    
         banner.interstitialFullBanner.AdClosed += new System.EventHandler<System.EventArgs>(bannerClose);    
         banner.loadAdmobFullBanner();                
@@ -741,7 +741,7 @@ void initBanner(){
 	
 	void useProtect(){
 		protectLogic = true;
-		Color c = ojPlayer. renderer. material. color;
+		Color c = ojPlayer.renderer.material.color;
         ojPlayer.renderer.material.color = new Color(c.r, c.g, c.b, 0.5f);           
 		protectGame = 0;
 		HSSecure.SetInt("isProtect", 0);
@@ -751,7 +751,7 @@ void initBanner(){
 
 	void removeProtectGhost(){
 		protectLogic = false;
-		Color c = ojPlayer. renderer. material. color;
+		Color c = ojPlayer.renderer.material.color;
         ojPlayer.renderer.material.color = new Color(c.r, c.g, c.b, 1);           		
 	}
 	
@@ -782,8 +782,7 @@ void initBanner(){
 		        	cubeInResult = cubeInResult - 10;
 		        	HSSecure.SetInt("cubeScore", cubeInResult);									
 		        	HSSecure.SetInt("isProtect", 1);
-		        	int temp = cubeInResult;
-		        	ngProtectCount.text = "CUBE X " + temp.ToString();
+		        	ngProtectCount.text = "CUBE X " + cubeInResult.ToString();
 		        	playSound("protect");
 		        	openToastPopup(HSLanguage.appliedProtect, 2);
 		        }else{
@@ -811,9 +810,9 @@ void initBanner(){
     }
 
 	void initScore(){
-		ngGameScore.GetComponent<UILabel>().color = arColor[5];		
-		ngLevelScore.GetComponent<UILabel>().color = arColor[5];
-		ngCubeScore.GetComponent<UILabel>().color = arColor[5];		
+		ngGameScore.color = arColor[5];		
+		ngLevelScore.color = arColor[5];
+		ngCubeScore.color = arColor[5];		
 		
 	}
 	
@@ -827,8 +826,7 @@ void initBanner(){
 		}
 		ngGameScore.text = score.ToString();		
 
-		int cube = cubeInResult;
-		ngCubeScore.text = cube.ToString();		
+		ngCubeScore.text = cubeInResult.ToString();		
 
 		ngLevelScore.text = levelScore.ToString() + "/" + gameCurrentScore.ToString();		
 		
@@ -936,7 +934,7 @@ void initBanner(){
     	float columnPosition = map[0] * map[1];
     	// Spawns above the visible top: two cube widths over the bound, plus map[2] rows spaced
     	// 1.9 cube widths apart. With downWidth 1 and map[2] = 2, that is top + 2 + 3.8.
-    	float rowPosition = bound.y + bound.height + (downWidth * 2) + ((downWidth * map[2]) * 1.9f);  ;
+    	float rowPosition = bound.y + bound.height + (downWidth * 2) + ((downWidth * map[2]) * 1.9f);
      	float size = downWidth * map[3];
     	float rotation = map[4];    	
          
@@ -1006,8 +1004,7 @@ void initBanner(){
 	void attachLevel(){
 		ngLevel.gameObject.SetActive(true);	
 		ngLevelTxt.color = arColor[0];		
-		int tempLevel = level;
-		ngLevelTxt.text = "LEVEL " + tempLevel.ToString();
+		ngLevelTxt.text = "LEVEL " + level.ToString();
 		
 		Invoke("removeLevel", 1.2f);
 	}	
@@ -1098,7 +1095,7 @@ void initBanner(){
         // Matching is exact colour equality. Scoring cubes get arColor[0], the same entry
         // resetPlayer copies into playerColor, so both must keep coming from the same arColor
         // list.
-        if (Down. renderer. material. color == playerColor)        
+        if (Down.renderer.material.color == playerColor)        
         {  
         	if(isGame){
 		    	attachEffect("good", Down);
@@ -1119,7 +1116,7 @@ void initBanner(){
 	                removeAllCube();	            
 					// Cubes earned this level are handed over and persisted only when at least one
 					// was gained. The local count was already raised per catch in cubeInResult.
-					if(cubeGain > 0 && HSTapjoy.isConnected && cubeGain > 0){
+					if(HSTapjoy.isConnected && cubeGain > 0){
 		            	HSTapjoy.giveCube(cubeGain);
 		            	HSSecure.SetInt("cubeScore", cubeInResult);		            	
 		            }
