@@ -14,7 +14,7 @@ public class level : MonoBehaviour {
 	/// Levels are shown in the range 1..50; stored values above that are clamped.
 	/// </summary>
 	int maxLevel = 50;
-	int tempLastLevel = -1;
+	int tempBestLevel = -1;
 
 	// sound
 	public AudioSource audioSource;
@@ -38,8 +38,8 @@ public class level : MonoBehaviour {
 	void Start () {
 		// The unlock limit is the best level reached, which is separate from the last level
 		// played.
-		tempLastLevel = HSSecure.GetInt("tempBestLevel", 1);
-		if(tempLastLevel > maxLevel) tempLastLevel = maxLevel;
+		tempBestLevel = HSSecure.GetInt("tempBestLevel", 1);
+		if(tempBestLevel > maxLevel) tempBestLevel = maxLevel;
 		currLevel = HSSecure.GetInt("tempLastLevel", 1);
 		if(currLevel > maxLevel) currLevel = maxLevel;
 
@@ -77,7 +77,7 @@ public class level : MonoBehaviour {
 
 		// The lock overlay is shown for levels beyond the best one reached; such levels can still
 		// be browsed but not started.
-		if(currLevel <= tempLastLevel) {
+		if(currLevel <= tempBestLevel) {
 			locker.gameObject.SetActive(false);
 		} else {
 			locker.gameObject.SetActive(true);
@@ -91,7 +91,7 @@ public class level : MonoBehaviour {
 
 	public void startButtonHandler () {
 		// Only unlocked levels are saved as the start level before the game scene loads.
-		if(currLevel > tempLastLevel) {
+		if(currLevel > tempBestLevel) {
 			openPopup(HSLanguage.lockedLevel);
 		} else {
 			HSSecure.SetInt("tempLastLevel", currLevel);

@@ -97,7 +97,7 @@ public class main : MonoBehaviour
     int[] scoreArray;
     int scoreArrayCount;
     int tempMap;
-    bool isTemp;
+    bool testmode;
     int arrowStatus;
     bool getCube;
     bool protectLogic;
@@ -149,8 +149,8 @@ public class main : MonoBehaviour
 	
 	void Start ()
 	{
-		isTemp = false;
-		if(isTemp){
+		testmode = false;
+		if(testmode){
 			tempMap = HSSecure.GetInt("tempMap", 0);	
 		}
 		
@@ -643,12 +643,12 @@ void initBanner(){
     	ngBoard.gameObject.SetActive (true);
     	ngResult.gameObject.SetActive(true);
 
-    	TweenPosition pfTweenPosition = ngResult.GetComponent<TweenPosition>();
-    	pfTweenPosition.ResetToBeginning();
-    	pfTweenPosition.from = new Vector3(700, 0, 0);
-    	pfTweenPosition.to = new Vector3(0, 0, 0);
-    	pfTweenPosition.duration = 0.3f;    
-    	pfTweenPosition.Play(true);
+    	TweenPosition tweenPosition = ngResult.GetComponent<TweenPosition>();
+    	tweenPosition.ResetToBeginning();
+    	tweenPosition.from = new Vector3(700, 0, 0);
+    	tweenPosition.to = new Vector3(0, 0, 0);
+    	tweenPosition.duration = 0.3f;    
+    	tweenPosition.Play(true);
 
 
 
@@ -830,12 +830,12 @@ void initBanner(){
 
 		ngLevelScore.text = levelScore.ToString() + "/" + gameCurrentScore.ToString();		
 		
-    	TweenScale pfTweenScale = ngGameScore.GetComponent<TweenScale>();
-    	pfTweenScale.ResetToBeginning();
-    	pfTweenScale.from = new Vector3(0.7f, 0.7f, 0.7f);
-    	pfTweenScale.to = new Vector3(1, 1, 1);
-    	pfTweenScale.duration = 0.2f;    
-    	pfTweenScale.Play(true);    
+    	TweenScale tweenScale = ngGameScore.GetComponent<TweenScale>();
+    	tweenScale.ResetToBeginning();
+    	tweenScale.from = new Vector3(0.7f, 0.7f, 0.7f);
+    	tweenScale.to = new Vector3(1, 1, 1);
+    	tweenScale.duration = 0.2f;    
+    	tweenScale.Play(true);    
     }
     
     void initMap()
@@ -844,7 +844,7 @@ void initBanner(){
    }
    		          
    	void updateMap(){     	
-     	if(isTemp){       		
+     	if(testmode){       		
 			 arMap = levelData.levels;
 		}else{	
 			arMap = levelData.getLevelData(level);
@@ -854,7 +854,7 @@ void initBanner(){
    		          
     void attachMap(){   
     	float[][] map;
-    	if(isTemp){
+    	if(testmode){
      		map = arMap[tempMap];
      	}else{    		
      		map = arMap[mapCount];
@@ -883,9 +883,9 @@ void initBanner(){
         // levelSuccessScore 3, rule-0 rows score in 3 of every 10 draws. Values above 10 would
         // index past the array.
         scoreArray = new int[10];
-        for (int I = 0; I < levelSuccessScore; I++)  
+        for (int i = 0; i < levelSuccessScore; i++)  
         {  
-            scoreArray[I] = 1;  
+            scoreArray[i] = 1;  
         }
         HSArray.shuffle(scoreArray);
         HSArray.show(scoreArray);  
@@ -1019,12 +1019,12 @@ void initBanner(){
 		
 		ngLevelUpTxt.color = arColor[0];
 		
-    	TweenPosition pfTweenPosition = ngLevelUp.GetComponent<TweenPosition>();
-    	pfTweenPosition.ResetToBeginning();
-    	pfTweenPosition.from = new Vector3(-700, 0, 0);
-    	pfTweenPosition.to = new Vector3(0, 0, 0);
-    	pfTweenPosition.duration = 0.3f;    
-    	pfTweenPosition.Play(true); 		   
+    	TweenPosition tweenPosition = ngLevelUp.GetComponent<TweenPosition>();
+    	tweenPosition.ResetToBeginning();
+    	tweenPosition.from = new Vector3(-700, 0, 0);
+    	tweenPosition.to = new Vector3(0, 0, 0);
+    	tweenPosition.duration = 0.3f;    
+    	tweenPosition.Play(true); 		   
     	
     	Invoke("removeLevelUp", 2);
     	Invoke("nextLevel", 2.5f);
@@ -1215,21 +1215,21 @@ void initBanner(){
     void initGround(){
     	float x = bound.x + (bound.width / 2);
      	float y = bound.y;    	
-     	float yy;
+     	float scaleY;
      	// Without the ad purchase the ground is twice as thick, and attachEffect raises ground
      	// effects by 1 instead of 0.5 to match its top surface.
      	if(adPurchase == 0){
-			yy = 2;
+			scaleY = 2;
 		}else{
-			yy = 1;				
+			scaleY = 1;				
 		}
-    	float z = bound.width;  
+    	float scaleX = bound.width;  
     	      	
 		ojGround = (GameObject)Instantiate(pfGround);
 
         ojGround.transform.Translate(x, y, 0);
 
-        ojGround.transform.localScale = new Vector3(z, yy, 1);
+        ojGround.transform.localScale = new Vector3(scaleX, scaleY, 1);
         ojGround.GetComponent<ground>().setTop(this);
         ojGround.renderer.material.color = new Color(0.8f, 0.8f, 0.8f);
     }
@@ -1243,39 +1243,39 @@ void initBanner(){
     	float wall_size = 1;
     	float x = bound.x + bound.width + (wall_size / 2);
      	float y = bound.y + (bound.height / 2);    	
-    	float xx = bound.height;
-    	float zz = wall_size;
+    	float scaleY = bound.height;
+    	float scaleX = wall_size;
 
         ojWallRight = (GameObject)Instantiate(pfWall);
 
         ojWallRight.transform.Translate(x, y, 0);    
-        ojWallRight.transform.localScale = new Vector3(zz, xx, 1);
+        ojWallRight.transform.localScale = new Vector3(scaleX, scaleY, 1);
 
     }
     void initLeftWall(){
     	float wall_size = 1;
     	float x = bound.x - (wall_size / 2);
      	float y = bound.y + (bound.height / 2); 
-    	float xx = bound.height;
-    	float zz = wall_size;
+    	float scaleY = bound.height;
+    	float scaleX = wall_size;
 
         ojWallLeft = (GameObject)Instantiate(pfWall);
 
         ojWallLeft.transform.Translate(x, y, 0);    
-        ojWallLeft.transform.localScale = new Vector3(zz, xx, 1);
+        ojWallLeft.transform.localScale = new Vector3(scaleX, scaleY, 1);
 
     }    
     
     void initBackground(){
     	float x = 0;
      	float y = 0; 
-    	float xx = bound.height;
-    	float zz = bound.width;
+    	float scaleY = bound.height;
+    	float scaleX = bound.width;
 
         ojBackground = (GameObject)Instantiate(pfWall);
 
         ojBackground.transform.Translate(x, y, 2);    
-        ojBackground.transform.localScale = new Vector3(zz, xx, 1);        		
+        ojBackground.transform.localScale = new Vector3(scaleX, scaleY, 1);        		
 		// Background uses arColor[4], the index excluded from falling cube colours, so cubes
 		// always contrast with it.
 		Color c = arColor[backgroundCubeMaxCount];
