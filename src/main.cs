@@ -238,7 +238,7 @@ public class main : MonoBehaviour
 		initValue();		
 		initScoreArray();		
 		resetPlayer();		
-		ojBackground.renderer.material.color = arColor[4];
+		ojBackground.renderer.material.color = arColor[backgroundCubeMaxCount];
 		isGame = true;
 		initScore();
 		updateMap();
