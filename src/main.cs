@@ -988,10 +988,10 @@ void initBanner(){
     
     void resetCube(GameObject Down){
         Down.SetActive(false);
-        Down.gameObject.rigidbody.useGravity = false;
-        Down.gameObject.transform.position = new Vector3(hideX, 0, 0);
-        Down.gameObject.rigidbody.velocity = new Vector3(0, 0, 0);
-        Down.gameObject.rigidbody.angularVelocity = new Vector3(0, 0, 0);    	
+        Down.rigidbody.useGravity = false;
+        Down.transform.position = new Vector3(hideX, 0, 0);
+        Down.rigidbody.velocity = new Vector3(0, 0, 0);
+        Down.rigidbody.angularVelocity = new Vector3(0, 0, 0);    	
     }
         
     void removeAllCube(){
@@ -1085,8 +1085,8 @@ void initBanner(){
     void resetPlayer(){
         ojPlayer.transform.position = new Vector3(playerStartX, playerStartY, 0);
         ojPlayer.renderer.material.color = arColor[0];
-        ojPlayer.gameObject.rigidbody.velocity = new Vector3(0, 0, 0);
-        ojPlayer.gameObject.rigidbody.angularVelocity = new Vector3(0, 0, 0);	
+        ojPlayer.rigidbody.velocity = new Vector3(0, 0, 0);
+        ojPlayer.rigidbody.angularVelocity = new Vector3(0, 0, 0);	
         ojPlayer.rigidbody.AddTorque(0, 0, 500);
         playerColor = arColor[0];
     }
@@ -1167,7 +1167,7 @@ void initBanner(){
 		            }	            
 		            // Moves the player off-screen right away, so no further collisions arrive
 		            // during the 0.5 s before the result screen.
-		            ojPlayer.gameObject.transform.position = new Vector3(hideX*-1, 0, 0);
+		            ojPlayer.transform.position = new Vector3(hideX*-1, 0, 0);
 		            
 		            CancelInvoke();
 		            Invoke("playerDead", 0.5f);
@@ -1334,7 +1334,7 @@ void initBanner(){
                     	// velocity is zeroed first so the turn is immediate rather than fought
                     	// against momentum.
                     	if(ojPlayer.rigidbody.velocity.x < 0){
-                    		ojPlayer.gameObject.rigidbody.velocity = new Vector3(0, 0, 0);
+                    		ojPlayer.rigidbody.velocity = new Vector3(0, 0, 0);
                     	}
                     	ojPlayer.rigidbody.AddTorque(0, 0, -1400);
                         ojPlayer.rigidbody.AddForce(new Vector3(xforce, -17, 0));                        
@@ -1342,7 +1342,7 @@ void initBanner(){
                     else
                     {	                    	                    	
                     	if(ojPlayer.rigidbody.velocity.x > 0){
-                    		ojPlayer.gameObject.rigidbody.velocity = new Vector3(0, 0, 0);
+                    		ojPlayer.rigidbody.velocity = new Vector3(0, 0, 0);
                     	}
                     	ojPlayer.rigidbody.AddTorque(0, 0, 1400);                    	
                         ojPlayer.rigidbody.AddForce(new Vector3(xforce*-1, -17, 0));
